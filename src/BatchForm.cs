@@ -130,6 +130,56 @@ namespace Jaltazo.UI
 			CloseForm(HasFormChanged());
 		}
 
+		private void CtlBatchButtons_Save(object? sender, EventArgs e)
+		{
+			ClearError();
+			if (cmbWeekCommencing.SelectedItem is not KeyValuePair<int, string> week)
+			{
+				ShowError("Week Commencing must be selected", cmbWeekCommencing);
+				return;
+			}
+			if (numBirds.Value <= 0)
+			{
+				ShowError("Number of birds must be greater than 0", numBirds);
+				return;
+			}
+			if (cmbSpecies.SelectedItem is not Species species)
+			{
+				ShowError("Species must be selected", cmbSpecies);
+				return;
+			}
+			if (cmbAgeOnFarm.SelectedItem is not AgeOnFarm ageOnFarm)
+			{
+				ShowError("Age on Farm must be selected", cmbAgeOnFarm);
+				return;
+			}
+			for (int i = 0; i < tlpData.RowCount; i++)
+			{
+				if (_batchRows[i].IsEmpty)
+				{
+					// The row's controls sit inside the table, so the message is placed in form
+					// coordinates below the product box.
+					Control product = _batchRows[i].CtlProduct;
+					ShowError($"Week {i + 1} needs a product, bags and a cost", product,
+						PointToClient(product.PointToScreen(new Point(0, product.Height))));
+					return;
+				}
+			}
+
+			Batch = new Batch
+			{
+				Week = week.Key,
+				ArrivalDate = _commencementDate.AddDays(week.Key * 7),
+				Birds = (int)numBirds.Value,
+				SpeciesID = species.ID,
+				AgeOnFarm = ageOnFarm.Week,
+				WeeksToFeed = (int)numWeeksToFeed.Value,
+				BatchWeeks = Enumerable.Range(0, tlpData.RowCount).Select(i => _batchRows[i].ToBatchWeek()).ToList()
+			};
+			DialogResult = DialogResult.OK;
+			Close();
+		}
+
 		private void CtlBatchButtons_Clear(object? sender, EventArgs e)
 		{
 			//Clear all rows

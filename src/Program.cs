@@ -18,7 +18,9 @@ public static class Program
 
         // To customize application configuration such as set high DPI settings or default font,
         // see https://aka.ms/applicationconfiguration.
+#if NET
         Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
 

@@ -1,4 +1,3 @@
-using Model.Entity;
 using System.Windows.Forms;
 
 namespace Jaltazo.UI

@@ -102,7 +102,7 @@ namespace Jaltazo.UI.Documents
             CreateCostingSheets(pages, proposal);
             DrawPageNumbers(pages);
 
-            string path = @"D:\Users\demo\Desktop\Proposal.pdf";
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Proposal.pdf");
             document.Save(path);
         }
 
@@ -160,7 +160,8 @@ namespace Jaltazo.UI.Documents
                 XFont bodyFont = new XFont("Segoe UI", 9, XFontStyle.Regular);
                 XSolidBrush headingBrush = new XSolidBrush(XColor.FromArgb(0x40, 0x64, 0x19, 0x25));
                 XTextFormatter formatter = new XTextFormatter(gfx);
-                XStringFormat topLeft = new XStringFormat() { Alignment = XStringAlignment.Near, LineAlignment = XLineAlignment.Near };
+                // PdfSharpCore's formatter takes its alignment this way; its default, justified, fails on line breaks.
+                TextFormatAlignment topLeft = new TextFormatAlignment() { Horizontal = XParagraphAlignment.Left, Vertical = PdfSharpCore.Drawing.Layout.enums.XVerticalAlignment.Top };
                 XStringFormat centreLeft = new XStringFormat() { Alignment = XStringAlignment.Near, LineAlignment = XLineAlignment.Center };
 
                 // Scale factor that makes the logo exactly 5 cm wide while keeping its aspect

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Jaltazo.UI
+{
+    public partial class MainForm : Form
+    {
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -33,6 +33,22 @@ namespace Jaltazo.UI
             FormClosing += Form_FormClosing;
         }
 
+        /// <summary>
+        /// Mono closes a modal form as soon as a button sets its DialogResult, before the button's
+        /// Click handlers run, so the Cancel button sets it after them instead, as .NET does; the
+        /// form's Cancel handler can then keep the form open.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (CancelButton is Button cancel && cancel.DialogResult != DialogResult.None)
+            {
+                var result = cancel.DialogResult;
+                cancel.DialogResult = DialogResult.None;
+                cancel.Click += (s, args) => DialogResult = result;
+            }
+            base.OnLoad(e);
+        }
+
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_preventClosing)

@@ -215,14 +215,21 @@ public class FeedPlanTests
             Click(unchanged, buttons, "btnCancel");
             string question = "";
             bool keptOpen = false;
+            EventHandler? stillOpen = null;
             OnDialog<T>(f =>
             {
                 change(f);
                 question = AnswerMessage("No", () => Click(f, buttons, "btnCancel"));
-                Application.DoEvents();
-                keptOpen = f.Visible;
-                AnswerMessage("Yes", () => Click(f, buttons, "btnCancel"));
+                // Still shown once the click is done with: then Cancel and Yes close it.
+                stillOpen = (sender, e) =>
+                {
+                    Application.Idle -= stillOpen;
+                    keptOpen = f.Visible;
+                    AnswerMessage("Yes", () => Click(f, buttons, "btnCancel"));
+                };
+                Application.Idle += stillOpen;
             }, () => create().ShowDialog());
+            Application.Idle -= stillOpen;
             return (!unchanged.Visible, question.Contains("You have unsaved changes"), keptOpen);
         }
 

@@ -308,6 +308,9 @@ namespace Jaltazo.UI
             this.dtpWeekCommencing.TabIndex = 1;
             this.dtpWeekCommencing.CloseUp += new System.EventHandler(this.DtpWeekCommencing_CloseUp);
             this.dtpWeekCommencing.CloseUp += new System.EventHandler(this.Control_ClearError);
+            // Mono's DateTimePicker never raises CloseUp, so a date chosen there is taken when the
+            // value changes; snapping it to the Tuesday changes it once more, to no effect.
+            this.dtpWeekCommencing.ValueChanged += new System.EventHandler(this.DtpWeekCommencing_CloseUp);
             // 
             // chkRelativeBatches
             // 

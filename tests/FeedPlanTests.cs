@@ -95,7 +95,6 @@ public class FeedPlanTests
         form.Show();
         var picker = Find<DateTimePicker>(form, "dtpWeekCommencing");
         picker.Value = new DateTime(2027, 1, 8);
-        Raise(picker, "OnCloseUp", EventArgs.Empty);
 
         Click(form, "ctlFeedPlanButtons");
         var noBatch = Error(form);
@@ -124,7 +123,6 @@ public class FeedPlanTests
         {
             var picker = Find<DateTimePicker>(f, "dtpWeekCommencing");
             picker.Value = Tuesday.AddDays(14);
-            Raise(picker, "OnCloseUp", EventArgs.Empty);
             Click(f, "ctlFeedPlanButtons");
         }, () => Click(list, "ctlCrudButtons", "btnEdit"));
 
@@ -228,7 +226,7 @@ public class FeedPlanTests
                     AnswerMessage("Yes", () => Click(f, buttons, "btnCancel"));
                 };
                 Application.Idle += stillOpen;
-            }, () => create().ShowDialog());
+            }, () => create().ShowDialog(), leftOpen: true);
             Application.Idle -= stillOpen;
             return (!unchanged.Visible, question.Contains("You have unsaved changes"), keptOpen);
         }

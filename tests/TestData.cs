@@ -84,10 +84,11 @@ internal static class TestData
 
     /// <summary>
     /// Runs trigger, which opens a modal form of type TForm, and acts on that form once it shows.
-    /// A failure inside act closes the form and is thrown once trigger returns.
+    /// act must answer the form unless it is leftOpen; a failure inside it, or a form left
+    /// unanswered, closes the form and is thrown once trigger returns.
     /// </summary>
-    public static void OnDialog<TForm>(Action<TForm> act, Action trigger) where TForm : Form =>
-        WhenShown(() => Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && f.Modal), act, trigger);
+    public static void OnDialog<TForm>(Action<TForm> act, Action trigger, bool leftOpen = false) where TForm : Form =>
+        WhenShown(() => Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && f.Modal), act, trigger, leftOpen);
 
     /// <summary>
     /// Answers the message box that trigger shows by clicking the button with the given text, and
@@ -106,7 +107,7 @@ internal static class TestData
         return message;
     }
 
-    private static void WhenShown<TForm>(Func<TForm?> find, Action<TForm> act, Action trigger) where TForm : Form
+    private static void WhenShown<TForm>(Func<TForm?> find, Action<TForm> act, Action trigger, bool leftOpen = false) where TForm : Form
     {
         Exception? failure = null;
         void idle(object? sender, EventArgs e)
@@ -120,6 +121,11 @@ internal static class TestData
             try
             {
                 act(form);
+                // A form still waiting for an answer would hang the test.
+                if (!leftOpen && form.DialogResult == DialogResult.None)
+                {
+                    throw new Exception($"{form.GetType().Name} stayed open");
+                }
             }
             catch (Exception ex)
             {

@@ -13,7 +13,7 @@ using static Jaltazo.Tests.TestData;
 
 namespace Jaltazo.Tests;
 
-public class DataLayerTests
+public class DataLayerTests : FormTests
 {
     private static void CallProgram(string method, MainForm form, Settings settings) =>
         typeof(Program).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [form, settings]);

@@ -8,7 +8,7 @@ using static Jaltazo.Tests.TestData;
 
 namespace Jaltazo.Tests;
 
-public class FeedPlanTests
+public class FeedPlanTests : FormTests
 {
     private static Control Cell(BatchForm form, int column, int row) =>
         Find<TableLayoutPanel>(form, "tlpData").GetControlFromPosition(column, row);

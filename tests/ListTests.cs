@@ -7,7 +7,7 @@ using static Jaltazo.Tests.TestData;
 
 namespace Jaltazo.Tests;
 
-public class ListTests
+public class ListTests : FormTests
 {
     private static object[] Column(DataGridView grid, int column) =>
         grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue).ToArray();

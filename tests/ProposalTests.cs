@@ -9,7 +9,7 @@ using static Jaltazo.Tests.TestData;
 
 namespace Jaltazo.Tests;
 
-public class ProposalTests
+public class ProposalTests : FormTests
 {
     [Fact]
     public void CalculateWorksOutWeeksArrivalsRequirementsAndDeliveries()

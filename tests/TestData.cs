@@ -110,9 +110,10 @@ internal static class TestData
     private static void WhenShown<TForm>(Func<TForm?> find, Action<TForm> act, Action trigger, bool leftOpen = false) where TForm : Form
     {
         Exception? failure = null;
+        TForm? shown = null;
         void idle(object? sender, EventArgs e)
         {
-            var form = find();
+            var form = shown = find();
             if (form is null)
             {
                 return;
@@ -141,10 +142,31 @@ internal static class TestData
         finally
         {
             Application.Idle -= idle;
+            // Left to its finalizer, a dialog fails under Mono when the runner exits.
+            shown?.Dispose();
         }
         if (failure is not null)
         {
             throw new Exception("Failed in the dialog", failure);
         }
+    }
+}
+
+/// <summary>
+/// Disposes the windows a test leaves open, and with them the dialogs they own.
+/// </summary>
+public abstract class FormTests : IDisposable
+{
+    public void Dispose()
+    {
+        void dispose(Form form)
+        {
+            foreach (var owned in form.OwnedForms)
+            {
+                dispose(owned);
+            }
+            form.Dispose();
+        }
+        Application.OpenForms.Cast<Form>().ToList().ForEach(dispose);
     }
 }

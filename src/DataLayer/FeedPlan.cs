@@ -17,7 +17,7 @@ public record FeedPlan : IEntity
     /// </summary>
     public bool RelativeBatches { get; set; }
 
-    public string CustomerName => DB.Customers.Items.FirstOrDefault(c => c.ID == CustomerID)?.Name ?? string.Empty;
+    public string CustomerName => DB.Customers.Get(CustomerID).Value?.Name ?? string.Empty;
 
     public virtual bool Equals(FeedPlan? other) =>
         other is not null &&

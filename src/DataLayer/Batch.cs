@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Serialization;
 
 namespace Jaltazo.DataLayer;
 
@@ -23,9 +24,13 @@ public record Batch
     public int WeeksToFeed { get; set; }
     public List<BatchWeek> BatchWeeks { get; set; } = new();
 
+    [JsonIgnore]
     public string DisplayBirds => $"{Birds:N0} {DB.Species.Get(SpeciesID)?.Name}";
+    [JsonIgnore]
     public string DisplayArrivalDate => ArrivalDate.ToString("dd-MMM-yyyy");
+    [JsonIgnore]
     public string DisplayAgeOnFarm => new AgeOnFarm(AgeOnFarm).Name;
+    [JsonIgnore]
     public string CostPerBird => BatchWeeks.Sum(w => w.PerBird).ToString("0.00p");
 
     public Batch UpdateArrivalDate(DateTime weekCommencing) => this with { ArrivalDate = weekCommencing.AddDays(7 * Week) };
@@ -58,6 +63,7 @@ public record BatchWeek
     /// <summary>
     /// Pence per bird.
     /// </summary>
+    [JsonIgnore]
     public decimal PerBird => CalculateCostPerBird(Cost, BagsPerWeek);
 
     /// <summary>

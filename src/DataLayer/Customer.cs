@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Jaltazo.DataLayer;
 
 public record Customer : IEntity
@@ -16,6 +18,7 @@ public record Customer : IEntity
     /// </summary>
     public decimal MaxDeliverySize { get; set; }
 
+    [JsonIgnore]
     public string ContactNumber => string.IsNullOrWhiteSpace(Phone) ? Mobile : Phone;
 }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Serialization;
 
 namespace Jaltazo.DataLayer;
 
@@ -17,6 +18,7 @@ public record FeedPlan : IEntity
     /// </summary>
     public bool RelativeBatches { get; set; }
 
+    [JsonIgnore]
     public string CustomerName => DB.Customers.Get(CustomerID).Value?.Name ?? string.Empty;
 
     public virtual bool Equals(FeedPlan? other) =>

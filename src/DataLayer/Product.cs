@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Jaltazo.DataLayer;
 
 public record Product : IEntity
@@ -18,6 +20,8 @@ public record Product : IEntity
     /// </summary>
     public decimal ListPrice { get; set; }
 
+    [JsonIgnore]
     public string DisplayName => ID == 0 ? string.Empty : $"{Code} - {Name}";
+    [JsonIgnore]
     public string DisplayListPrice => ListPrice.ToString("C");
 }

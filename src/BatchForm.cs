@@ -218,11 +218,12 @@ namespace Jaltazo.UI
 		{
 			if (cmbSpecies.SelectedItem is not Species s || cmbAgeOnFarm.SelectedItem is not AgeOnFarm a) return;
 
-			// Value is set before Minimum is raised to 1. If Value is 0, raising Minimum lifts it
-			// to 1. For example, MaxFeedWeeks 8 and age week 3 give 5 rows.
+			// Maximum is set first, as the last species may have allowed fewer weeks. Value is set
+			// before Minimum is raised to 1. If Value is 0, raising Minimum lifts it to 1. For
+			// example, MaxFeedWeeks 8 and age week 3 give 5 rows.
+			numWeeksToFeed.Maximum = s.MaxFeedWeeks;
 			numWeeksToFeed.Value = s.MaxFeedWeeks - a.Week;
 			numWeeksToFeed.Minimum = 1;
-			numWeeksToFeed.Maximum = s.MaxFeedWeeks;
 			numWeeksToFeed.Enabled = true;
 		}
 

@@ -140,10 +140,16 @@ public class FeedPlanTests : FormTests
     {
         Load();
         Seed();
+        DB.Species.Add(new Species { Name = "Duck", MaxFeedWeeks = 8 });
         var form = new BatchForm(Tuesday);
         form.Show();
 
+        // Ducks are fed for fewer weeks, so a day-old turkey picked after them needs a higher limit.
+        Find<ComboBox>(form, "cmbSpecies").SelectedIndex = 1;
+        Find<ComboBox>(form, "cmbAgeOnFarm").SelectedIndex = 0;
         Find<ComboBox>(form, "cmbSpecies").SelectedIndex = 0;
+        Find<ComboBox>(form, "cmbAgeOnFarm").SelectedIndex = 0;
+        var dayOldWeeks = Find<NumericUpDown>(form, "numWeeksToFeed").Value;
         var ages = Find<ComboBox>(form, "cmbAgeOnFarm").Items.Cast<AgeOnFarm>().ToList();
         Find<ComboBox>(form, "cmbAgeOnFarm").SelectedIndex = 17;
         FillRow(form, 0, 1, "2");
@@ -157,7 +163,7 @@ public class FeedPlanTests : FormTests
         var up = Cell(form, 2, 0).Focused;
         Click(form, "ctlBatchButtons", "btnClear");
 
-        Assert.Equal((20, "Day old", "19 weeks old"), (ages.Count, ages[0].Name, ages[19].Name));
+        Assert.Equal((20, "Day old", "19 weeks old", 20m), (ages.Count, ages[0].Name, ages[19].Name, dayOldWeeks));
         Assert.Equal((3, 3), ((int)Find<NumericUpDown>(form, "numWeeksToFeed").Value, Find<TableLayoutPanel>(form, "tlpData").RowCount));
         Assert.Equal(["G1 - Turkey Grower", "£450.00", "18.00p"], first);
         Assert.Equal(["G1 - Turkey Grower", "£450.00", "0.00p"], filled);

@@ -184,8 +184,8 @@ namespace Jaltazo.UI
         private void Numeric_Focus(object sender, EventArgs e)
         {
             var numeric = (NumericUpDown)sender;
-            // Selects the first two characters, so in "12.5" typing replaces "12".
-            numeric.Select(0, 2);
+            // Selects the whole value, so typing replaces it.
+            numeric.Select(0, numeric.Text.Length);
         }
 
         private void Text_Focus(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Jaltazo.DataLayer;
@@ -144,9 +145,14 @@ public class ListTests : FormTests
         {
             Find<TextBox>(f, "txtName").Text = "Smythe Poultry";
             Find<TextBox>(f, "txtEmail").Text = "orders@smythe.example";
+            // Typing into the delivery size as it gets the focus replaces the whole "1.0".
+            var size = Find<NumericUpDown>(f, "numMaxDeliverySize");
+            Raise(size, "OnGotFocus", EventArgs.Empty);
+            size.Controls.OfType<TextBox>().Single().SelectedText = "7";
             Click(f, "ctlSaveButtons");
         }, () => Click(list, "ctlCrudButtons", "btnAdd"));
         Assert.Equal(["Smythe Poultry"], Column(grid, 0));
+        Assert.Equal(7, DB.Customers.Get(3).Value.MaxDeliverySize);
 
         OnDialog<CustomerForm>(f =>
         {

@@ -51,7 +51,7 @@ public class ProposalTests : FormTests
     [Fact]
     public void GenerateProposalWritesEveryPageOfThePdfOnTheDesktop()
     {
-        Load();
+        var dir = Load();
         var (turkey, grower, finisher, customer) = Seed();
         var plan = new FeedPlan
         {
@@ -60,8 +60,9 @@ public class ProposalTests : FormTests
             Batches = [Batch(0, 1000, turkey.ID, Enumerable.Repeat((grower.ID, 2m, 450m), 40).ToArray()), Batch(3, 500, turkey.ID, (finisher.ID, 5, 300))]
         };
         DB.FeedPlans.Add(plan);
+        // Mono finds the Desktop here; one that isn't there yet is made.
+        Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", dir + "Desktop");
         var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Proposal.pdf");
-        File.Delete(path);
         var form = new FeedPlanForm(plan);
         form.Show();
 

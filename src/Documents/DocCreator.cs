@@ -103,6 +103,7 @@ namespace Jaltazo.UI.Documents
             DrawPageNumbers(pages);
 
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Proposal.pdf");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             document.Save(path);
         }
 

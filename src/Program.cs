@@ -74,6 +74,7 @@ public static class Program
                 {
                     MessageBox.Show("Something went wrong creating your settings file.");
                     Application.Exit();
+                    Environment.Exit(0);
                 });
 
             return newSettings;
@@ -117,8 +118,9 @@ public static class Program
                 }
                 break;
         }
-        // Skipped when maximized so that the maximized bounds do not replace the normal size.
-        if (mainForm.WindowState != FormWindowState.Maximized)
+        // Taken only in the normal state, so that maximized or minimized bounds do not replace the
+        // normal size.
+        if (mainForm.WindowState == FormWindowState.Normal)
         {
             if (mainForm.Size.Width != settings.FormWidth || mainForm.Size.Height != settings.FormHeight)
             {

@@ -28,6 +28,8 @@ public class DataLayerTests : FormTests
         Assert.True(settings.Save().IsSuccess);
 
         CallProgram("SaveSizeSettings", new MainForm { Size = new Size(900, 700) }, settings);
+        // A minimized window reports the size of its small bar, which is not kept.
+        CallProgram("SaveSizeSettings", new MainForm { Size = new Size(160, 28), WindowState = FormWindowState.Minimized }, ReadSettings(dir + "settings.dat"));
         var normal = new MainForm();
         CallProgram("LoadSizeSettings", normal, ReadSettings(dir + "settings.dat"));
         CallProgram("SaveSizeSettings", new MainForm { WindowState = FormWindowState.Maximized }, ReadSettings(dir + "settings.dat"));

@@ -58,13 +58,13 @@ namespace Jaltazo.UI {
 				// The week is stored either way; batch arrival dates shift with it only when
 				// relativeBatches is set.
 				if (relativeBatches && Batches.Count>0) {
+					Batch batch = grdBatches.SelectedRows.Count==0 ? null! : grdBatches.SelectedRows[0].DataBoundItem as Batch;
 					for (int i=0; i<Batches.Count; i++) 
 						Batches[i] = Batches[i].UpdateArrivalDate(_weekCommencing);
 					grdBatches.DataSource = null;
 					grdBatches.Update();
 					grdBatches.Refresh();
-					Batch batch = grdBatches.SelectedRows.Count==0 ? null! : grdBatches.SelectedRows[0].DataBoundItem as Batch;
-					int idx = RefreshDataSource(batch);
+					int idx = RefreshDataSource(batch?.UpdateArrivalDate(_weekCommencing));
 					for (int i=0; i<grdBatches.RowCount; i++ )
 						grdBatches.Rows[i].Selected = i==idx;
 					}

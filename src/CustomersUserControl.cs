@@ -20,7 +20,7 @@ namespace Jaltazo.UI
             DB.Customers.Get(header.ID)
             .Success(customer =>
             {
-                var frm = new CustomerForm(customer);
+                using var frm = new CustomerForm(customer);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     var newCustomer = frm.Customer;
@@ -103,7 +103,7 @@ namespace Jaltazo.UI
 
         private void CrudButtons_Add(object sender, EventArgs e)
         {
-            var frm = new CustomerForm();
+            using var frm = new CustomerForm();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 var customer = frm.Customer;

@@ -18,7 +18,7 @@ namespace Jaltazo.UI {
 			}
 		void EditRow(Batch batch) {
 			int idx = Batches.IndexOf(batch);
-			BatchForm frm = new(_weekCommencing, batch);
+			using BatchForm frm = new(_weekCommencing, batch);
 			if (frm.ShowDialog()==DialogResult.OK) {
 				Batch? bt = frm.Batch; 
 				if (bt is not null) {
@@ -96,7 +96,7 @@ namespace Jaltazo.UI {
 			}
 
 		void CrudButtons_Add(object sender, EventArgs e) {
-			BatchForm frm = new(_weekCommencing, null);
+			using BatchForm frm = new(_weekCommencing, null);
 			if (frm.ShowDialog() == DialogResult.OK) {
 				Batch? bt = frm.Batch;
 				if (bt is not null) {

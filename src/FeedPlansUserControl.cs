@@ -26,7 +26,7 @@ namespace Jaltazo.UI
             DB.FeedPlans.Get(header.ID)
             .Success(feedPlan =>
             {
-                var frm = new FeedPlanForm(feedPlan);
+                using var frm = new FeedPlanForm(feedPlan);
                 var result = frm.ShowDialog();
                 if (result == DialogResult.OK)
                 {
@@ -138,7 +138,7 @@ namespace Jaltazo.UI
                 return;
             }
 
-            var pickForm = new PickCustomerForm();
+            using var pickForm = new PickCustomerForm();
             var result = pickForm.ShowDialog();
 
             if (result == DialogResult.OK)
@@ -147,7 +147,7 @@ namespace Jaltazo.UI
 
                 if (customer is not null)
                 {
-                    var frm = new FeedPlanForm(customer);
+                    using var frm = new FeedPlanForm(customer);
                     result = frm.ShowDialog();
                     if (result == DialogResult.OK)
                     {

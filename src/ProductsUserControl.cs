@@ -21,7 +21,7 @@ namespace Jaltazo.UI
 
         private void EditRow(Product? product)
         {
-            ProductForm frm = new ProductForm(product);
+            using ProductForm frm = new ProductForm(product);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 Product? p = frm.Product;
@@ -90,7 +90,7 @@ namespace Jaltazo.UI
 
         private void CrudButtons_Add(object sender, EventArgs e)
         {
-            ProductForm frm = new ProductForm(null);
+            using ProductForm frm = new ProductForm(null);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 Product? p = frm.Product;

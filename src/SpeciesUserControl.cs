@@ -23,7 +23,7 @@ namespace Jaltazo.UI
         /// </summary>
         private void EditRow(int index, Species? species)
         {
-            SpeciesForm frm = new SpeciesForm(species);
+            using SpeciesForm frm = new SpeciesForm(species);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 Species? s = frm.Species;
@@ -77,7 +77,7 @@ namespace Jaltazo.UI
 
         private void CrudButtons_Add(object sender, EventArgs e)
         {
-            SpeciesForm frm = new SpeciesForm(null);
+            using SpeciesForm frm = new SpeciesForm(null);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 Species? s = frm.Species;

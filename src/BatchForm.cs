@@ -585,10 +585,10 @@ namespace Jaltazo.UI
 					Week = Week,
 					ProductID = ProductID,
 					BagsPerWeek = CtlBags.ContainsFocus ?
-						decimal.TryParse(CtlBags.Text, out var cost) ? cost : 0
+						decimal.TryParse(CtlBags.Text, out var bagsPerWeek) ? bagsPerWeek : 0
 						: Bags,
 					Cost = CtlCost.ContainsFocus ?
-						decimal.TryParse(CtlCost.Text, out var bagsPerWeek) ? bagsPerWeek : 0
+						decimal.TryParse(CtlCost.Text, out var cost) ? cost : 0
 						: Cost,
 				};
 

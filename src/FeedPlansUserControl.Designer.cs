@@ -69,8 +69,8 @@ namespace Jaltazo.UI
             this.grdFeedPlans.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grdFeedPlans.Size = new System.Drawing.Size(1417, 709);
             this.grdFeedPlans.TabIndex = 0;
-            this.grdFeedPlans.Resize += new System.EventHandler(this.GrdCustomers_Resize);
-            this.grdFeedPlans.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdCustomers_CellDoubleClick);
+            this.grdFeedPlans.Resize += new System.EventHandler(this.GrdFeedPlans_Resize);
+            this.grdFeedPlans.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdFeedPlans_CellDoubleClick);
             this.grdFeedPlans.SelectionChanged += new System.EventHandler(this.GrdFeedPlans_SelectionChanged);
             // 
             // colCustomer

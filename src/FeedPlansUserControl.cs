@@ -89,7 +89,7 @@ namespace Jaltazo.UI
             Search(e.Name);
         }
 
-        private void GrdCustomers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void GrdFeedPlans_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return; // click was on the column header
 
@@ -100,7 +100,7 @@ namespace Jaltazo.UI
             EditRow(e.RowIndex, header);
         }
 
-        private void GrdCustomers_Resize(object sender, EventArgs e)
+        private void GrdFeedPlans_Resize(object sender, EventArgs e)
         {
             // Example: a client width of 1000 gives a total of 996, so Week Commencing gets 249
             // and Customer gets 747.

@@ -106,7 +106,7 @@ namespace Jaltazo.UI
             // and Customer gets 747.
             int total = grdFeedPlans.ClientSize.Width - 4;
 
-            colWeekCommencing.Width = (int)Math.Floor((double)total * .25);
+            colWeekCommencing.Width = (int)Math.Floor(total * .25);
             colCustomer.Width = total - colWeekCommencing.Width;
         }
 

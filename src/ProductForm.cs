@@ -112,7 +112,7 @@ namespace Jaltazo.UI
             product.BagColour = this.txtBagColour.Text;
             product.Comment = this.txtComment.Text;
             product.Flubenvet = this.chkFlubenvet.Checked;
-            product.ListPrice = (this).numListPrice.Value;
+            product.ListPrice = this.numListPrice.Value;
             return product;
         }
 
@@ -205,7 +205,7 @@ namespace Jaltazo.UI
 
         private void Text_Focus(object sender, EventArgs e)
         {
-            var textBox = ((TextBox)sender);
+            var textBox = (TextBox)sender;
 
             // Selecting everything on focus lets typing replace the old value.
             textBox.SelectionStart = 0;

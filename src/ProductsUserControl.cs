@@ -78,8 +78,8 @@ namespace Jaltazo.UI
             // example, width 804 gives n=800, so Code is 200, List Price is 200 and Product is
             // 400.
             int n = grdProducts.ClientSize.Width - 4;
-            colCode.Width = (int)Math.Floor(((double)n * 0.25));
-            colListPrice.Width = (int)Math.Floor(((double)n * 0.25));
+            colCode.Width = (int)Math.Floor(n * 0.25);
+            colListPrice.Width = (int)Math.Floor(n * 0.25);
             colProduct.Width = n - (colCode.Width + colListPrice.Width);
         }
 

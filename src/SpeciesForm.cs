@@ -95,11 +95,10 @@ public class SpeciesForm : ErrorForm
             return Species.Empty;
         }
 
-        var editSpecies = _editItem with
+        return _editItem with
         {
             MaxFeedWeeks = (int)numMaxFeedWeeks.Value
         };
-        return editSpecies;
     }
 
     #region Events
@@ -119,7 +118,7 @@ public class SpeciesForm : ErrorForm
 
         // The dialog closes with OK only when the save succeeds. Any failure leaves it open for
         // another try.
-        if ((_editItem is null ? SaveAdd() : SaveEdit()))
+        if (_editItem is null ? SaveAdd() : SaveEdit())
         {
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -130,7 +129,7 @@ public class SpeciesForm : ErrorForm
     {
         // When editing, the rebuilt model is compared with the original. When adding, a non-blank
         // name or a week count other than the default 1 counts as a change.
-        bool anyChanges = _editItem is not null ? !_editItem!.Equals(UpdateModel()) : anyFormChanges();
+        bool anyChanges = _editItem is not null ? !_editItem.Equals(UpdateModel()) : anyFormChanges();
         CloseForm(anyChanges);
 
         bool anyFormChanges() =>

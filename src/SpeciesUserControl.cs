@@ -66,7 +66,7 @@ namespace Jaltazo.UI
             // For example, width 1004 gives n=1000, so Max Feed Weeks is 300 and Species takes the
             // remaining 700.
             int n = grdSpecies.ClientSize.Width - 4;
-            colMaxFeed.Width = (int)Math.Floor(((double)n * 0.3));
+            colMaxFeed.Width = (int)Math.Floor(n * 0.3);
             colSpecies.Width = n - colMaxFeed.Width;
         }
 

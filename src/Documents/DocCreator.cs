@@ -186,7 +186,6 @@ namespace Jaltazo.UI.Documents
             {
                 XFont font = new XFont("Segoe UI", 7);
                 XPen pen = new XPen(XColors.Gray, 0.5);
-                XStringFormat leftBottom = new XStringFormat() { Alignment = XStringAlignment.Near, LineAlignment = XLineAlignment.Near };
                 XStringFormat centreBottom = new XStringFormat() { Alignment = XStringAlignment.Center, LineAlignment = XLineAlignment.Near };
 
                 // The table area starts 55 mm in from the left margin, about 170.9 pt, leaving
@@ -265,7 +264,6 @@ namespace Jaltazo.UI.Documents
             {
                 XFont font = new XFont("Segoe UI", 7);
                 XPen pen = new XPen(XColors.Gray, 0.5);
-                XStringFormat leftBottom = new XStringFormat() { Alignment = XStringAlignment.Near, LineAlignment = XLineAlignment.Near };
                 XStringFormat centreBottom = new XStringFormat() { Alignment = XStringAlignment.Center, LineAlignment = XLineAlignment.Near };
 
                 gfx.DrawRectangle(XBrushes.Gray, MARGINX + MM * 55, MARGINY + MM * 15, RIGHT - (MARGINX + MM * 55), CM);
@@ -676,8 +674,7 @@ namespace Jaltazo.UI.Documents
         /// </summary>
         private static double MeasureDelivery(FeedTally delivery)
         {
-            double baseline = MM9;
-            return baseline + (delivery.Keys.Count + 1) * MM5;
+            return MM9 + (delivery.Keys.Count + 1) * MM5;
         }
 
         private static void DrawDelivery(XGraphics gfx, int deliveryNo, DateTime deliveryDate, double x, double y, double w, double h, FeedTally delivery)

@@ -813,7 +813,7 @@ namespace Jaltazo.UI.Documents
             XStringFormat centre = new XStringFormat { Alignment = XStringAlignment.Center, LineAlignment = XLineAlignment.Center };
 
             double footerX = MARGINX + CM5 / 2;
-            double footerY = PAGEY + MARGINY - MM3;
+            double footerY = BOTTOM - MM3;
 
             for (int i = 1; i <= pages.Count; i++)
             {

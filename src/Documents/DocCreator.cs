@@ -193,29 +193,29 @@ namespace Jaltazo.UI.Documents
                 gfx.DrawRectangle(XBrushes.Gray, MARGINX + MM * 55, MARGINY + MM * 15, RIGHT - (MARGINX + MM * 55), CM);
 
                 double x = MARGINX + MM * 55;
-                double xHeight = x;
-                double week = MARGINY + MM * 15;
-                double label = week + MMQ;
-                double wc = week + MM3 + MMH;
-                double production = week + MM4 + MMH + MMQ;
-                double subProduction = week + MM5 + MM;
+                double xDivider = x;
+                double headerTop = MARGINY + MM * 15;
+                double label = headerTop + MMQ;
+                double yFirstLine = headerTop + MM3 + MMH;
+                double ySingleLine = headerTop + MM4 + MMH + MMQ;
+                double ySecondLine = headerTop + MM5 + MM;
 
-                gfx.DrawString("Week", font, XBrushes.White, new XRect(x + _feedCols["W/C"].X, wc, _feedCols["W/C"].W, CM), centreBottom);
-                gfx.DrawString("Commencing", font, XBrushes.White, new XRect(x + _feedCols["W/C"].X, subProduction, _feedCols["W/C"].W, CM), centreBottom);
-                xHeight += _feedCols["W/C"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Week", font, XBrushes.White, new XRect(x + _feedCols["W/C"].X, yFirstLine, _feedCols["W/C"].W, CM), centreBottom);
+                gfx.DrawString("Commencing", font, XBrushes.White, new XRect(x + _feedCols["W/C"].X, ySecondLine, _feedCols["W/C"].W, CM), centreBottom);
+                xDivider += _feedCols["W/C"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString("Birds", font, XBrushes.White, new XRect(x + _feedCols["Birds"].X, production, _feedCols["Birds"].W, CM), centreBottom);
-                xHeight += _feedCols["Birds"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Birds", font, XBrushes.White, new XRect(x + _feedCols["Birds"].X, ySingleLine, _feedCols["Birds"].W, CM), centreBottom);
+                xDivider += _feedCols["Birds"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString($"Age", font, XBrushes.White, new XRect(x + _feedCols["Age"].X, production, _feedCols["Age"].W, CM), centreBottom);
-                xHeight += _feedCols["Age"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString($"Age", font, XBrushes.White, new XRect(x + _feedCols["Age"].X, ySingleLine, _feedCols["Age"].W, CM), centreBottom);
+                xDivider += _feedCols["Age"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString("Weeks", font, XBrushes.White, new XRect(x + _feedCols["Weeks"].X, production, _feedCols["Weeks"].W, CM), centreBottom);
-                xHeight += _feedCols["Weeks"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Weeks", font, XBrushes.White, new XRect(x + _feedCols["Weeks"].X, ySingleLine, _feedCols["Weeks"].W, CM), centreBottom);
+                xDivider += _feedCols["Weeks"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
                 // One header cell per product, in productIDs order. Products are looked up by ID
                 // for their ShortName.
@@ -227,7 +227,7 @@ namespace Jaltazo.UI.Documents
                     // two lines.
                     if (gfx.MeasureString(product.ShortName, font, centreBottom).Width <= _feedCols[$"Prod{i}"].W)
                     {
-                        gfx.DrawString(product.ShortName, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, production, _feedCols[$"Prod{i}"].W - MM, CM), centreBottom);
+                        gfx.DrawString(product.ShortName, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, ySingleLine, _feedCols[$"Prod{i}"].W - MM, CM), centreBottom);
                     }
                     else
                     {
@@ -243,18 +243,18 @@ namespace Jaltazo.UI.Documents
                             string line2 = product.ShortName[spaceIdx..].Trim();
                             if (gfx.MeasureString(line1, font, centreBottom).Width <= _feedCols[$"Prod{i}"].W - MM)
                             {
-                                gfx.DrawString(line1, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, wc, _feedCols[$"Prod{i}"].W, CM), centreBottom);
-                                gfx.DrawString(line2, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, subProduction, _feedCols[$"Prod{i}"].W, CM), centreBottom);
+                                gfx.DrawString(line1, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, yFirstLine, _feedCols[$"Prod{i}"].W, CM), centreBottom);
+                                gfx.DrawString(line2, font, XBrushes.White, new XRect(x + _feedCols[$"Prod{i}"].X + MMH, ySecondLine, _feedCols[$"Prod{i}"].W, CM), centreBottom);
                                 // Setting -1 ends the search once a split has been drawn.
                                 spaceIdx = -1;
                             }
                         }
                     }
-                    xHeight += _feedCols[$"Prod{i}"].W;
-                    gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                    xDivider += _feedCols[$"Prod{i}"].W;
+                    gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
                 }
                 // The Totals column has no divider after it, because it runs to the right edge.
-                gfx.DrawString("Totals", font, XBrushes.White, new XRect(x + _feedCols["Totals"].X, production, _feedCols["Totals"].W, CM), centreBottom);
+                gfx.DrawString("Totals", font, XBrushes.White, new XRect(x + _feedCols["Totals"].X, ySingleLine, _feedCols["Totals"].W, CM), centreBottom);
 
                 gfx.DrawString($"Arrivals", font, XBrushes.White, new XRect(x + _feedCols["Arrivals"].X, label, _feedCols["Arrivals"].W, CM), centreBottom);
                 gfx.DrawString($"Feed Requirements / Deliveries", font, XBrushes.White, new XRect(x + _feedCols["Products"].X, label, _feedCols["Products"].W, CM), centreBottom);
@@ -269,32 +269,32 @@ namespace Jaltazo.UI.Documents
                 gfx.DrawRectangle(XBrushes.Gray, MARGINX + MM * 55, MARGINY + MM * 15, RIGHT - (MARGINX + MM * 55), CM);
 
                 double x = MARGINX + MM * 55;
-                double xHeight = x;
-                double week = MARGINY + MM * 15;
-                double label = week + MMQ;
-                double wc = week + MM3 + MMH;
-                double production = week + MM4 + MMH + MMQ;
-                double subProduction = week + MM5 + MM;
+                double xDivider = x;
+                double headerTop = MARGINY + MM * 15;
+                double label = headerTop + MMQ;
+                double yFirstLine = headerTop + MM3 + MMH;
+                double ySingleLine = headerTop + MM4 + MMH + MMQ;
+                double ySecondLine = headerTop + MM5 + MM;
 
-                gfx.DrawString("Batch", font, XBrushes.White, new XRect(x + _costCols["Batch"].X, production, _costCols["Batch"].W, CM), centreBottom);
-                xHeight += _costCols["Batch"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Batch", font, XBrushes.White, new XRect(x + _costCols["Batch"].X, ySingleLine, _costCols["Batch"].W, CM), centreBottom);
+                xDivider += _costCols["Batch"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString("Week", font, XBrushes.White, new XRect(x + _costCols["W/C"].X, wc, _costCols["W/C"].W, CM), centreBottom);
-                gfx.DrawString("Commencing", font, XBrushes.White, new XRect(x + _costCols["W/C"].X, subProduction, _costCols["W/C"].W, CM), centreBottom);
-                xHeight += _costCols["W/C"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Week", font, XBrushes.White, new XRect(x + _costCols["W/C"].X, yFirstLine, _costCols["W/C"].W, CM), centreBottom);
+                gfx.DrawString("Commencing", font, XBrushes.White, new XRect(x + _costCols["W/C"].X, ySecondLine, _costCols["W/C"].W, CM), centreBottom);
+                xDivider += _costCols["W/C"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString("Birds", font, XBrushes.White, new XRect(x + _costCols["Birds"].X, production, _costCols["Birds"].W, CM), centreBottom);
-                xHeight += _costCols["Birds"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString("Birds", font, XBrushes.White, new XRect(x + _costCols["Birds"].X, ySingleLine, _costCols["Birds"].W, CM), centreBottom);
+                xDivider += _costCols["Birds"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
                 for (int i = 0; i < productIDs.Count; i++)
                 {
                     Product product = DB.Products.Get(productIDs[i]);
                     if (gfx.MeasureString(product.ShortName, font, centreBottom).Width <= _costCols[$"Prod{i}"].W)
                     {
-                        gfx.DrawString(product.ShortName, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, production, _costCols[$"Prod{i}"].W - MM, CM), centreBottom);
+                        gfx.DrawString(product.ShortName, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, ySingleLine, _costCols[$"Prod{i}"].W - MM, CM), centreBottom);
                     }
                     else
                     {
@@ -310,23 +310,23 @@ namespace Jaltazo.UI.Documents
                             string line2 = product.ShortName[spaceIdx..].Trim();
                             if (gfx.MeasureString(line1, font, centreBottom).Width <= _costCols[$"Prod{i}"].W - MM)
                             {
-                                gfx.DrawString(line1, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, wc, _costCols[$"Prod{i}"].W, CM), centreBottom);
-                                gfx.DrawString(line2, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, subProduction, _costCols[$"Prod{i}"].W, CM), centreBottom);
+                                gfx.DrawString(line1, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, yFirstLine, _costCols[$"Prod{i}"].W, CM), centreBottom);
+                                gfx.DrawString(line2, font, XBrushes.White, new XRect(x + _costCols[$"Prod{i}"].X + MMH, ySecondLine, _costCols[$"Prod{i}"].W, CM), centreBottom);
                                 spaceIdx = -1;
                             }
                         }
                     }
-                    xHeight += _costCols[$"Prod{i}"].W;
-                    gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                    xDivider += _costCols[$"Prod{i}"].W;
+                    gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
                 }
 
-                gfx.DrawString($"Total Weight", font, XBrushes.White, new XRect(x + _costCols["Total"].X, wc, _costCols["Total"].W, CM), centreBottom);
-                gfx.DrawString($"/ Cost", font, XBrushes.White, new XRect(x + _costCols["Total"].X, subProduction, _costCols["Total"].W, CM), centreBottom);
-                xHeight += _costCols["Total"].W;
-                gfx.DrawLine(pen, xHeight, week, xHeight, week + CM);
+                gfx.DrawString($"Total Weight", font, XBrushes.White, new XRect(x + _costCols["Total"].X, yFirstLine, _costCols["Total"].W, CM), centreBottom);
+                gfx.DrawString($"/ Cost", font, XBrushes.White, new XRect(x + _costCols["Total"].X, ySecondLine, _costCols["Total"].W, CM), centreBottom);
+                xDivider += _costCols["Total"].W;
+                gfx.DrawLine(pen, xDivider, headerTop, xDivider, headerTop + CM);
 
-                gfx.DrawString($"Cost", font, XBrushes.White, new XRect(x + _costCols["CostPerBird"].X, wc, _costCols["CostPerBird"].W, CM), centreBottom);
-                gfx.DrawString($"per Bird", font, XBrushes.White, new XRect(x + _costCols["CostPerBird"].X, subProduction, _costCols["CostPerBird"].W, CM), centreBottom);
+                gfx.DrawString($"Cost", font, XBrushes.White, new XRect(x + _costCols["CostPerBird"].X, yFirstLine, _costCols["CostPerBird"].W, CM), centreBottom);
+                gfx.DrawString($"per Bird", font, XBrushes.White, new XRect(x + _costCols["CostPerBird"].X, ySecondLine, _costCols["CostPerBird"].W, CM), centreBottom);
 
                 gfx.DrawString($"Total Weight / Cost per Product", font, XBrushes.White, new XRect(x + _costCols["Products"].X, label, _costCols["Products"].W, CM), centreBottom);
             }
